@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which can't be had here: only the members that something.cs calls.
+// Stand-in for the Unity engine, which can't be had here: only the members that Game.cs calls.
 using System.Collections;
 using System.IO;
 

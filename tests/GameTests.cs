@@ -10,7 +10,7 @@ public class GameTests
         Application.quitCalled = false;
     }
 
-    static something Saved(int cookies, int upgrades, int prestiges)
+    static Game Saved(int cookies, int upgrades, int prestiges)
     {
         PlayerPrefs.SetInt("cookies", cookies);
         PlayerPrefs.SetInt("upgrades", upgrades);
@@ -18,7 +18,7 @@ public class GameTests
         return Program.Scene();
     }
 
-    static string Press(something game, string button, int times = 1)
+    static string Press(Game game, string button, int times = 1)
     {
         for (int i = 0; i < times; i++) Program.Press(game, button);
         return Program.Frame(game);

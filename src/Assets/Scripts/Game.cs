@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class something : MonoBehaviour
+public class Game : MonoBehaviour
 {
     public GameObject suprButton;
 
