@@ -107,10 +107,10 @@ public class Game : MonoBehaviour
     }
 
     public void OnClickRandomButton(){
-      StartCoroutine("jeff");
+      StartCoroutine("Animace");
     }
 
-        public IEnumerator jeff(){
+        public IEnumerator Animace(){
             for(int i = 0; i < 100; i++){
               yield return new WaitForSeconds(0.01f);
               cookie.transform.position = new Vector2(cookie.transform.position.x , cookie.transform.position.y - 5);
