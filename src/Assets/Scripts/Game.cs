@@ -74,8 +74,7 @@ public class Game : MonoBehaviour
         {
              upgrade +=1;
              cookies -= upgradeprice;
-             var f = (50d + upgrade * 1.2);
-             upgradeprice = (int)f;
+             upgradeprice = (int)(50 + upgrade * 1.2);
         }  
     }
     public void OnClickPrestige()
